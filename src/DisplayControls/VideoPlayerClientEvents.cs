@@ -4,8 +4,6 @@ using System.Web.UI;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Infragistics.Web.UI;
-using Infragistics.Web.UI.LayoutControls; 
-using Infragistics.Web.UI.Layout;
 using Infragistics.Web.UI.EditorControls;
 using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.DisplayControls;

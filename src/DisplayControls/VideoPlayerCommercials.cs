@@ -6,8 +6,6 @@ using System.Text;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Infragistics.Web.UI;
-using Infragistics.Web.UI.LayoutControls; 
-using Infragistics.Web.UI.Layout;
 using Infragistics.Web.UI.EditorControls;
 using Infragistics.Web.UI.Framework;
 using Infragistics.Web.UI.DisplayControls; 
@@ -299,11 +297,13 @@ namespace Infragistics.Web.UI.DisplayControls
 
         
         /// <summary>
-        /// The base TrackViewState is not called here; only collections that already exist start
-        /// tracking, later ones start in their getters.
+        /// The base TrackViewState starts tracking this object's own values; of the collections,
+        /// only those that already exist start tracking here, later ones start in their getters.
         /// </summary>
         protected override void TrackViewState()
         {
+            base.TrackViewState();
+
             if (this._linkedCommercialsCollection != null)
                 ((IStateManager)this._linkedCommercialsCollection).TrackViewState();
 

@@ -5,8 +5,6 @@ using System.Drawing.Design;
 using Infragistics.Web.UI;
 using Infragistics.Web.UI.EditorControls;
 using Infragistics.Web.UI.Framework;
-using Infragistics.Web.UI.LayoutControls; 
-using Infragistics.Web.UI.Layout;
 using Infragistics.Web.UI.DisplayControls;
 #endregion
 

@@ -398,10 +398,10 @@ namespace Infragistics.Web.UI.EditorControls
         private string summaryShowHideDetailsButtonClass_PROP = "fci";
 
         /// <summary>
-        /// Builds the client options fragment from every public property found by reflection,
-        /// including inherited ones, so a new public property on this class or its base ends up in
-        /// the output once its value prints as non-empty text. Setting ClearClass to "a" and
-        /// BaseClass to "b" gives something like css:{clearClass:'a',baseClass:'b'}.
+        /// Builds the client options fragment from the public string properties found by
+        /// reflection, the class names, so a new public string property on this class or its base
+        /// ends up in the output once it is non-empty. Setting ClearClass to "a" and BaseClass to
+        /// "b" gives something like css:{clearClass:'a',baseClass:'b'}.
         /// </summary>
         protected override string ToOption()
         {
@@ -420,6 +420,11 @@ namespace Infragistics.Web.UI.EditorControls
                 bool firstSuboption = true;
                 foreach (System.Reflection.PropertyInfo pinfo in pinfos)
                 {
+                    // Only the class names belong in the option; IsEmpty, a bool, does not.
+                    if (pinfo.PropertyType != typeof(string))
+                    {
+                        continue;
+                    }
                     object val = pinfo.GetValue(this, null);
                     // Properties whose value is null or prints as an empty string are left out, so
                     // unset classes never reach the client.

@@ -6,8 +6,6 @@ using System.Web.UI.WebControls;
 using System.Drawing.Design;
 using System.Collections.Generic;
 
-using Infragistics.Shared;
-using Infragistics.Web.Shared.Attributes;
 using Infragistics.Web.UI.Framework;
 
 namespace Infragistics.Web.UI.EditorControls
@@ -609,6 +607,14 @@ namespace Infragistics.Web.UI.EditorControls
 
                 if (_extensions != null)
                     ((IStateManager)_extensions).TrackViewState();
+            }
+
+            internal override void SetDirty()
+            {
+                base.SetDirty();
+
+                if (_extensions != null)
+                    _extensions.SetDirty();
             }
             #endregion //Protected Methods
 

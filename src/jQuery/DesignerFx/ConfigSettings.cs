@@ -23,9 +23,13 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
         /// <returns>True if load was successful</returns>
         public bool Load()
         {
-            // The read uses only ClassesRoot; if a key along the path is missing, the method
-            // returns false and keeps the current setting.
+            // The read looks where Save writes: ClassesRoot first, then CurrentUser. If a key along
+            // the path is missing, the method returns false and keeps the current setting.
             Microsoft.Win32.RegistryKey rkey = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey( settingsRegPath );
+            if ( rkey == null )
+            {
+                rkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey( settingsRegPath );
+            }
             if ( rkey == null )
             {
                 return false;
@@ -71,7 +75,7 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
             if ( rkey == null )
             {
                 // If the path is not writable under ClassesRoot, the key is created under
-                // CurrentUser instead, which Load does not read.
+                // CurrentUser instead, where Load looks next.
                 rkey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey( settingsRegPath );
                 if ( rkey == null )
                 {
