@@ -46,7 +46,7 @@ namespace JQueryControls.Tests
         /// <summary>
         /// The child process of the ConfigSettings test: Mono reads HOME once, when it starts.
         /// </summary>
-        public static void Main()
+        private static void Main()
         {
             ConfigSettings saved = new ConfigSettings { DisplayJQueryFilesImportMessage = false };
             ConfigSettings loaded = new ConfigSettings();

@@ -123,7 +123,7 @@ namespace Infragistics.Web.UI.Framework
         }
 
         /// <summary>
-        /// Marks the collection and its items as changed, so that all of it is saved.
+        /// Marks the list as changed, so that SaveViewState saves all of it, items whole.
         /// </summary>
         internal void SetDirty()
         {
