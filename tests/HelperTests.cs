@@ -18,6 +18,7 @@ namespace JQueryControls.Tests
             Assert.Equal(5, ClientDataBot.ChangeType<int?>("5"));
             Assert.Equal(FileUploadMode.Multiple, ClientDataBot.ChangeType<FileUploadMode>("Multiple"));
             Assert.Equal(guid, ClientDataBot.ChangeType<Guid>(guid.ToString()));
+            Assert.Equal(guid, ClientDataBot.ChangeType<Guid?>(guid));
             Assert.Null(ClientDataBot.ChangeType(null, typeof(int)));
             Assert.Throws<ArgumentNullException>(() => ClientDataBot.ChangeType("5", null));
         }

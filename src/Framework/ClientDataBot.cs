@@ -58,8 +58,10 @@ namespace Infragistics.Web.UI.Framework
             // A converant for Guid from string was provided as a courtesy.
             if ( toType == typeof( Guid ) )
             {
-                // A Guid can only be built from a string; any other source type throws
-                // InvalidCastException.
+                // A Guid bound for Guid? is returned as it is. Otherwise a Guid can only be built
+                // from a string; any other source type throws InvalidCastException.
+                if ( fromType == toType )
+                    return value;
                 if ( fromType != typeof( string ) )
                     throw new InvalidCastException();
                 return new Guid( value.ToString() );

@@ -36,18 +36,21 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
             }
 
             Microsoft.Win32.RegistryKey subVersionKey = rkey.OpenSubKey( "Version14.1" );
+            rkey.Close();
             if ( subVersionKey == null )
             {
                 return false;
             }
 
             Microsoft.Win32.RegistryKey configKey = subVersionKey.OpenSubKey( "Settings" );
+            subVersionKey.Close();
             if ( configKey == null )
             {
                 return false;
             }
 
             object val = configKey.GetValue( "DisplayImportJQueryFilesMessage" );
+            configKey.Close();
             if ( val != null )
             {
                 string s = val.ToString();
@@ -92,6 +95,7 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
                     return false;
                 }
             }
+            rkey.Close();
 
             Microsoft.Win32.RegistryKey configKey = subVersionKey.OpenSubKey( "Settings", true );
             if ( configKey == null )
@@ -102,10 +106,12 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
                     return false;
                 }
             }
+            subVersionKey.Close();
 
             // The bool is stored through SetValue and read back by Load from its string form,
             // which must compare equal to "true".
             configKey.SetValue( "DisplayImportJQueryFilesMessage", this.DisplayJQueryFilesImportMessage );
+            configKey.Close();
             return true;
         }
 
