@@ -92,6 +92,7 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
                 subVersionKey = rkey.CreateSubKey( "Version14.1" );
                 if ( subVersionKey == null )
                 {
+                    rkey.Close();
                     return false;
                 }
             }
@@ -103,6 +104,7 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
                 configKey = subVersionKey.CreateSubKey( "Settings" );
                 if ( configKey == null )
                 {
+                    subVersionKey.Close();
                     return false;
                 }
             }
