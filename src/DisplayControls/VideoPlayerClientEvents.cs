@@ -128,7 +128,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// The name of the client method to call when the video has completed playback.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_Ended")]
         [DefaultValue("")]
@@ -152,7 +152,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// The name of the client method to call when the video starts playback or is resumed from a paused/stopped state.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_Playing")]
         [DefaultValue("")]
@@ -172,7 +172,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// The name of the client method to call when the video is paused.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_Paused")]
         [DefaultValue("")]
@@ -192,7 +192,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// The name of the client method to call when playback is stopped because video must be loaded due to seeking or initial buffering.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_Buffering")]
         [DefaultValue("")]
@@ -212,7 +212,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// The name of the client method to call when the video current time changes, which typically occurs continually during playback..
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_Progress")]
         [DefaultValue("")]
@@ -233,7 +233,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// The name of the client method to call when playback is stopped because the next frame of video is not available.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_Waiting")]
         [DefaultValue("")]
@@ -254,7 +254,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when a video player bookmark is encontered.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_BookmarkHit")]
         [DefaultValue("")]
@@ -275,7 +275,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when a video player bookmark is clicked.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_BookmarkClick")]
         [DefaultValue("")]
@@ -296,7 +296,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player enters full screen render mode.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_EnterFullScreen")]
         [DefaultValue("")]
@@ -317,7 +317,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player exits full screen render mode.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_ExitFullScreen")]
         [DefaultValue("")]
@@ -338,7 +338,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player triggers a related video scenario.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_RelatedVideoClick")]
         [DefaultValue("")]
@@ -359,7 +359,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player detects conditions are present for the advertising banner to show (based on the time placement and affinity).
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_BannerVisible")]
         [DefaultValue("")]
@@ -380,7 +380,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player detects conditions indicating the advertising banner should be hidden.  This may occur due to naturally elapsing display time, end of video, or when triggered by a related video scenario.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_BannerHidden")]
         [DefaultValue("")]
@@ -401,7 +401,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player detects an advertising banner click which should occur when the user clicks-through the banner to visit the specified destination URL.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_BannerClick")]
         [DefaultValue("")]
@@ -422,7 +422,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// <summary>
         /// Fired when the video player detects that there are media types used that aren't supported by the current browser.
         /// </summary>
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(UITypeEditor))]
         [SwitchToDesignView(true)]
         [LocalizedDescription("LD_E_VP_BrowserNotSupported")]
         [DefaultValue("")]

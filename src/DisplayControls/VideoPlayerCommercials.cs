@@ -49,7 +49,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// TheDesigner for a collection of objects that represent the options for linked commercials. Could be pre-rolls, post-rolls, ad breaks, etc.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        [Editor("Infragistics.Web.UI.jQuery.Design.LinkedSourceItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.LinkedSourceItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(UITypeEditor))]
         [LocalizedCategory("LC_Behavior")]
         [LocalizedDescription("LD_P_VP_AdSources")]
         [PersistenceMode(PersistenceMode.InnerProperty)]
@@ -76,7 +76,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// The Designer for a collection of objects that represent the options for embedded commercials.  These are usually internal advertisements such as "Coming Soon" and "Blog Post" notifications.
         /// </summary>
         [LocalizedDescription("LD_P_VP_EmbeddedCommercials")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.EmbeddedCommercialItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.EmbeddedCommercialItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(UITypeEditor))]
         [LocalizedCategory("LC_Behavior")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [PersistenceMode(PersistenceMode.InnerProperty)]

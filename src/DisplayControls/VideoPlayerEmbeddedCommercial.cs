@@ -90,7 +90,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// </summary>
         [LocalizedDescription("LD_P_VP_VEC_Link")]
         [DefaultValue("")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.LinkUrlEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.LinkUrlEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(UITypeEditor))]
         [NotifyParentProperty(true)]
         public string Link
         {

@@ -22,7 +22,7 @@ namespace Infragistics.Web.UI.DisplayControls
     /// </summary>
     [System.ComponentModel.LicenseProvider(typeof(UltraLicenseProvider))]
     [ToolboxBitmap(typeof(WebVideoPlayer), "WebVideoPlayer.png")]
-    [Designer("Infragistics.Web.UI.jQuery.Design.WebVideoPlayerDesigner,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
+    [Designer("Infragistics.Web.UI.jQuery.Design.WebVideoPlayerDesigner," + AssemblyVersionJQuery.DesignerAssemblyName)]
     [UltraLicense("WebVideoPlayer")]
     [ParseChildren(true)]
     [PersistChildren(false)]
@@ -111,7 +111,7 @@ namespace Infragistics.Web.UI.DisplayControls
         [LocalizedCategory("LC_Appearance")]
         [LocalizedDescription("LD_P_VP_PosterUrl")]
         [DefaultValue("")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.LinkUrlEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.LinkUrlEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         [WidgetOption]
         public string PosterUrl
         {
@@ -253,7 +253,7 @@ namespace Infragistics.Web.UI.DisplayControls
         [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [PersistenceMode(PersistenceMode.InnerProperty)]
         [LocalizedDescription("LD_P_VP_Sources")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.VideoSourcesItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.VideoSourcesItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         public VideoPlayerSourceCollection Sources
         {
             get
@@ -282,7 +282,7 @@ namespace Infragistics.Web.UI.DisplayControls
 
         [LocalizedCategory("LC_Behavior")]
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        [Editor("Infragistics.Web.UI.jQuery.Design.BookmarkItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.BookmarkItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [LocalizedDescription("LD_P_VP_Bookmarks")]
         public VideoPlayerBookmarkCollection Bookmarks
@@ -303,7 +303,7 @@ namespace Infragistics.Web.UI.DisplayControls
         [LocalizedCategory("LC_Behavior")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        [Editor("Infragistics.Web.UI.jQuery.Design.BannerItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.BannerItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         [LocalizedDescription("LD_P_VP_Banner")]
         public VideoPlayerBannerCollection Banners
         {
@@ -347,7 +347,7 @@ namespace Infragistics.Web.UI.DisplayControls
         [LocalizedDescription("LD_P_VP_RelatedVideos")]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        [Editor("Infragistics.Web.UI.jQuery.Design.RelatedVideoItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor("Infragistics.Web.UI.jQuery.Design.RelatedVideoItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         public VideoPlayerRelatedVideoCollection RelatedVideos
         {
             get

@@ -69,7 +69,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// Event that occurs before user files are selected.
         /// </summary>
         [LocalizedDescription("LD_E_UF_FileSelecting")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -94,7 +94,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// Event that occurs after user files are selected.
         /// </summary>
         [LocalizedDescription("LD_E_UF_FileSelected")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -117,7 +117,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// This event occurs before a file begins to be uploaded. 
         /// </summary>
         [LocalizedDescription("LD_E_UF_FileUploading")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -140,7 +140,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// This event occurs when the upload process has finished with no errors.
         /// </summary>
         [LocalizedDescription("LD_E_UF_FileUploaded")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -163,7 +163,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// This event occurs after a file is aborted.
         /// </summary>
         [LocalizedDescription("LD_E_UF_FileUploadAborted")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -186,7 +186,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// This event occurs when the abort button of the widget is clicked.
         /// </summary>
         [LocalizedDescription("LD_E_UF_CancelAllClicked")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -209,7 +209,7 @@ namespace Infragistics.Web.UI.EditorControls
         /// This event occurs when the server runs into an exception and was not able to finalize the operation.
         /// </summary>
         [LocalizedDescription("LD_E_UF_OnError")]
-        [Editor("Infragistics.Web.UI.jQuery.Design.ClientSideEventEditor, Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(FrameworkAssemblyRef.ClientSideEventEditor, typeof(System.Drawing.Design.UITypeEditor))]
         [NotifyParentProperty(true)]
         [ClientSideEventArguments("eventArgs", "jQuery.Event", "infoObject", "object")]
         [DefaultValue("")]
@@ -276,7 +276,7 @@ namespace Infragistics.Web.UI.EditorControls
             [DefaultValue("")]
             [LocalizedDescription("LD_P_UF_E_Extension")]
             [NotifyParentProperty(true)]
-            [Editor("Infragistics.Web.UI.jQuery.Design.ExtensionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+            [Editor("Infragistics.Web.UI.jQuery.Design.ExtensionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
             public string Extension
             {
                 get
@@ -466,7 +466,7 @@ namespace Infragistics.Web.UI.EditorControls
             /// </summary>
             [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
             [PersistenceMode(PersistenceMode.InnerProperty)]
-            [Editor("Infragistics.Web.UI.jQuery.Design.ExtensionItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+            [Editor("Infragistics.Web.UI.jQuery.Design.ExtensionItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
             [LocalizedCategory("LC_Behavior")]
             [LocalizedDescription("LD_P_UF_EI_Extensions")]
             public FileUploadExtensionCollection Extensions

@@ -27,7 +27,7 @@ namespace Infragistics.Web.UI.EditorControls
 	[ToolboxBitmap(typeof(EditorControls.WebUpload), "WebUpload.png")]
     [ParseChildren(true)]
     [PersistChildren(false)]
-    [System.ComponentModel.Designer("Infragistics.Web.UI.jQuery.Design.WebUploadDesigner,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
+    [System.ComponentModel.Designer("Infragistics.Web.UI.jQuery.Design.WebUploadDesigner," + AssemblyVersionJQuery.DesignerAssemblyName)]
     [LicenseProvider(typeof(UltraLicenseProvider))]
     public class WebUpload : ClientControlMain
     {
@@ -120,7 +120,7 @@ namespace Infragistics.Web.UI.EditorControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [LocalizedDescription("LD_P_UF_AllowedExtensions")]
         [LocalizedCategory("LC_Behavior")]
-        [System.ComponentModel.Editor("Infragistics.Web.UI.jQuery.Design.ExtensionItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [System.ComponentModel.Editor("Infragistics.Web.UI.jQuery.Design.ExtensionItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public FileUploadExtensionCollection AllowedExtensions
         {
@@ -259,7 +259,7 @@ namespace Infragistics.Web.UI.EditorControls
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [LocalizedDescription("LD_P_UF_FileExtensionIcons")]
         [LocalizedCategory("LC_Appearance")]
-        [System.ComponentModel.Editor("Infragistics.Web.UI.jQuery.Design.ExtensionIconsItemCollectionEditor,Fensarix.Web.jQuery.Design.v14.1, Version=14.1.20141.2011, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb", typeof(System.Drawing.Design.UITypeEditor))]
+        [System.ComponentModel.Editor("Infragistics.Web.UI.jQuery.Design.ExtensionIconsItemCollectionEditor," + AssemblyVersionJQuery.DesignerAssemblyName, typeof(System.Drawing.Design.UITypeEditor))]
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public FileUploadExtensionIconCollection FileExtensionIcons
         {
