@@ -7,7 +7,7 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
     /// </summary>
     public class ConfigSettings
     {
-        private const string settingsRegPath = @"Infragistics\NetAdvantage\Net\Full\ASP.NET\CLR4x";
+        private const string settingsRegPath = FrameworkAssemblyRef.naKeyString;
         private bool displayJQueryFilesImportMessage = true;
 
         /// <summary>
