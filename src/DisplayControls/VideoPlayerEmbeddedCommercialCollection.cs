@@ -26,7 +26,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// Allows specifying the owner of the object.
         /// </summary>
         public VideoPlayerEmbeddedCommercialCollection(WebVideoPlayer owner)
-            : base((ClientControlMain)owner)
+            : base(owner)
         {
         }
         #endregion //Constructors

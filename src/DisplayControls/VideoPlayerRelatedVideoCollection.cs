@@ -21,7 +21,7 @@ namespace Infragistics.Web.UI.DisplayControls
         /// Allows specifying the owner of the object.
         /// </summary>
         public VideoPlayerRelatedVideoCollection(WebVideoPlayer owner)
-            : base((ClientControlMain)owner)
+            : base(owner)
         {
         }
         #endregion //Constructors

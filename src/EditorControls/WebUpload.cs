@@ -92,7 +92,7 @@ namespace Infragistics.Web.UI.EditorControls
         [DefaultValue(FileUploadMode.Single)]
         public FileUploadMode Mode
         {
-            get { return (FileUploadMode)this.GetValue(MODE_PROP, FileUploadMode.Single); }
+            get { return this.GetValue(MODE_PROP, FileUploadMode.Single); }
             set { this.SetValue(MODE_PROP, value); }
         }
 
@@ -172,7 +172,7 @@ namespace Infragistics.Web.UI.EditorControls
         {
             get
             {
-                return (SizeMetric)this.GetValue(FILESIZEMETRIC_PROP, SizeMetric.Auto);
+                return this.GetValue(FILESIZEMETRIC_PROP, SizeMetric.Auto);
             }
             set
             {
