@@ -484,7 +484,7 @@ namespace Infragistics.Web.UI.DisplayControls
         {
             // A collection that was never created saves null, which tells LoadViewState not to
             // create it.
-            var list = new ArrayList()
+            return new ArrayList()
             {
                 base.SaveViewState(),
                 _bookmarks != null ? ((IStateManager)_bookmarks).SaveViewState(): null,
@@ -493,7 +493,6 @@ namespace Infragistics.Web.UI.DisplayControls
                 _commercials != null ? ((IStateManager)_commercials).SaveViewState() : null,
                 _relatedVideos != null ? ((IStateManager)_relatedVideos).SaveViewState() : null,
             };
-            return list;
         }
 
         protected override void LoadViewState(object savedState)

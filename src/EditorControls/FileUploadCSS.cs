@@ -412,10 +412,9 @@ namespace Infragistics.Web.UI.EditorControls
             {
                 result += "css:{";
 
-                Type thisType = this.GetType();
                 // GetProperties does not promise any order, so the order of the entries in the
                 // output can differ from the order in the source.
-                System.Reflection.PropertyInfo[] pinfos = thisType.GetProperties();
+                System.Reflection.PropertyInfo[] pinfos = this.GetType().GetProperties();
 
                 bool firstSuboption = true;
                 foreach (System.Reflection.PropertyInfo pinfo in pinfos)

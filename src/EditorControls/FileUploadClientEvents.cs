@@ -592,13 +592,11 @@ namespace Infragistics.Web.UI.EditorControls
             {
                 // Null is stored for extensions that were never created, so loading does not
                 // create an empty collection.
-                ArrayList state = new ArrayList()
+                return new ArrayList()
                 {
                     base.SaveViewState(),
                     _extensions!=null?((IStateManager)_extensions).SaveViewState() : null
                 };
-
-                return state;
             }
 
             protected override void TrackViewState()

@@ -578,8 +578,7 @@ namespace Infragistics.Web.UI.EditorControls
         {
             get
             {
-                string clientControlId ;
-                clientControlId = this.GetValue(this.ClientControlId_PROP, string.Empty);
+                string clientControlId = this.GetValue(this.ClientControlId_PROP, string.Empty);
                 // An empty or missing id counts as unset, so a fresh GUID is made and stored;
                 // reading the property can therefore change state.
                 if (string.IsNullOrEmpty(clientControlId))

@@ -51,8 +51,7 @@ namespace Infragistics.Web.UI.Framework
             {
                 // Nullable<T> is unwrapped so that a value such as the string "5" bound for int?
                 // converts as int.
-                NullableConverter nConv = new NullableConverter( toType );
-                toType = nConv.UnderlyingType;
+                toType = new NullableConverter( toType ).UnderlyingType;
             }
 
             // A converant for Guid from string was provided as a courtesy.

@@ -53,9 +53,8 @@ namespace Infragistics.Web.UI.jQuery.DesignerFx
             configKey.Close();
             if ( val != null )
             {
-                string s = val.ToString();
                 // Any value other than "true", in any letter case, is read as false.
-                if ( s.ToLower() == "true" )
+                if ( val.ToString().ToLower() == "true" )
                 {
                     this.DisplayJQueryFilesImportMessage = true;
                 }
