@@ -43,7 +43,7 @@ namespace Infragistics.Web.UI.DisplayControls
         private string VOLUME_AUTO_HIDE_DELAY_PROP = "vp6";
         private string LOOP_PROP = "vp7";
         private string FULLSCREEN_PROP = "vp9";
-        private string PROGRESS_LABEL_FORMAT = "vp10";
+        private string PROGRESS_LABEL_FORMAT_PROP = "vp10";
         private string BROWSERCONTROLS_PROP = "vpa";
         private string MUTED_PROP = "vpb";
         private string VOLUME_PROP = "vpc";
@@ -276,8 +276,8 @@ namespace Infragistics.Web.UI.DisplayControls
         [NotifyParentProperty(true)]
         public string ProgressLabelFormat
         {
-            get { return GetValue(PROGRESS_LABEL_FORMAT, PROGRESS_LABEL_DEFAULT); }
-            set { SetValue(PROGRESS_LABEL_FORMAT, value); }
+            get { return GetValue(PROGRESS_LABEL_FORMAT_PROP, PROGRESS_LABEL_DEFAULT); }
+            set { SetValue(PROGRESS_LABEL_FORMAT_PROP, value); }
         }
 
         [LocalizedCategory("LC_Behavior")]

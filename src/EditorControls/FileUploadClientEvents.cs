@@ -13,10 +13,10 @@ namespace Infragistics.Web.UI.EditorControls
     #region FileUploadClientEvents
 
     /// <summary>
-    /// Contains the client-side events available for the <see cref="WebFileUpload"/>.
+    /// Contains the client-side events available for the <see cref="WebUpload"/>.
     /// </summary>
     /// <remarks>
-    /// This class defines the client-side events that are exposed for the <see cref="WebFileUpload"/> control.
+    /// This class defines the client-side events that are exposed for the <see cref="WebUpload"/> control.
     /// </remarks>
     public class FileUploadClientEvents : ClientControlClientEventsBase
     {

@@ -10,8 +10,6 @@ using System.Web;
 using Infragistics.Web.UI;
 using System.Drawing;
 using System.Drawing.Design;
-using StyleCollection = System.Web.UI.WebControls.Style;
-using FontCollection = System.Web.UI.WebControls.FontInfo;
 
 using Infragistics.Web.UI.Framework;
 using System.Web.UI.Design;

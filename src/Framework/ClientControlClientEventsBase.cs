@@ -143,14 +143,14 @@ namespace Infragistics.Web.UI.Framework
                 return string.Empty;
             }
 
-            Type props = this.GetType();
+            Type type = this.GetType();
             string options = string.Empty;
             foreach (string clientEvent in GetClientEventNameList())
             {
                 // Reads through the public property found by reflection, so every registered name
                 // must match a public property of the concrete class exactly, or GetProperty
                 // returns null and this throws.
-                string val = props.GetProperty(clientEvent).GetValue(this, null).ToString();
+                string val = type.GetProperty(clientEvent).GetValue(this, null).ToString();
                 if (!String.IsNullOrEmpty(val))
                 {
                     if (options.Length > 0)
